@@ -1,0 +1,10 @@
+// Stand-in for Unity's FilterMode.
+namespace UnityEngine
+{
+	public enum FilterMode
+	{
+		Point,
+		Bilinear,
+		Trilinear
+	}
+}

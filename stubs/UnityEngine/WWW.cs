@@ -1,0 +1,18 @@
+// Stand-in for Unity's WWW: a real HTTP GET through WebClient (which honours the proxy); the text is empty on error.
+using System.Net;
+
+namespace UnityEngine
+{
+	public sealed class WWW
+	{
+		public readonly string text = string.Empty;
+
+		public WWW(string url)
+		{
+			try {
+				text = new WebClient().DownloadString(url);
+			} catch (WebException) {
+			}
+		}
+	}
+}
