@@ -1402,9 +1402,9 @@ public class Command : MonoBehaviour {
 		data.Camera_rotate_Data = Vector3ToString (cam.transform.localEulerAngles);
 		data.Camera_scale_Data = Vector3ToString (cam.transform.localScale);
 		data.BG_Toggle_Data = BG_Toggle_Transparent.isOn;
-		// PlayerData is written whole, including the background colour fields set in Start and
-		// Set_Background_Color. The file stores the data object's colour even when the transparent
-		// toggle is on.
+		// PlayerData is written whole, including the background colour fields set in Start,
+		// Set_Background_Color or by the project last opened. The file stores the data object's
+		// colour even when the transparent toggle is on.
 		bf.Serialize (file, data);
 		file.Close ();
 		// The project is marked clean only after the file is written and closed.
@@ -1510,7 +1510,8 @@ public class Command : MonoBehaviour {
 		// type name other than PlayerData, and nothing here catches it, so a bad file fails before
 		// the scene is touched. Any new type stored in PlayerData has to be accepted by
 		// ProjectTypeBinder first.
-		PlayerData data = (PlayerData)bf.Deserialize (file);
+		// The loaded data is kept in the field, so a later save writes its background colour back.
+		data = (PlayerData)bf.Deserialize (file);
 		file.Close ();
 		// isstart stays true while the sliders and toggles are filled from the file. This stops
 		// their change callbacks from writing half-loaded values into the model, light or camera.

@@ -11,7 +11,8 @@ public class DllTest {
 	}
 
 	public static bool GetSaveFileName(OpenFileName ofn) {
-		return Show(new SaveFileDialog(), ofn);
+		// The callers ask before overwriting a file themselves.
+		return Show(new SaveFileDialog { OverwritePrompt = false }, ofn);
 	}
 
 	static bool Show(System.Windows.Forms.FileDialog dialog, OpenFileName ofn) {
