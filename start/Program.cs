@@ -62,7 +62,7 @@ public static class Program {
 			PlayerLoop.click = new Vector2 (numbers [0], numbers [1]);
 			return;
 		case "show":
-			GameObject shown = Find (words [1]);
+			GameObject shown = Find (string.Join (" ", words.Skip (1)));
 			Console.WriteLine ("{0} active={1} position={2} angles={3} scale={4}", shown.name, shown.activeSelf, shown.transform.position, shown.transform.localEulerAngles, shown.transform.localScale);
 			return;
 		}

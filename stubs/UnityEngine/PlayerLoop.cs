@@ -59,7 +59,7 @@ namespace UnityEngine
 
 		public static void Wait(float seconds)
 		{
-			for (float t = 0; t < seconds - Time.deltaTime / 2; t += Time.deltaTime) {
+			for (int frames = (int)Math.Round(seconds / Time.deltaTime); frames > 0; frames--) {
 				Frame();
 			}
 		}
