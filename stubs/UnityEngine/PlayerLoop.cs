@@ -87,7 +87,7 @@ namespace UnityEngine
 				return;
 			}
 			WaitForSeconds wait = coroutine.routine.Current as WaitForSeconds;
-			coroutine.resumeAt = Time.time + (wait == null ? 0 : wait.seconds - Time.deltaTime / 2);
+			coroutine.resumeAt = Time.time + Math.Max(wait == null ? 0 : wait.seconds, Time.deltaTime) - Time.deltaTime / 2;
 			coroutines.Add(coroutine);
 		}
 
