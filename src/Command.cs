@@ -172,26 +172,26 @@ public class Command : MonoBehaviour {
 		/// <summary>
 		/// Backup models
 		/// </summary>
-		BackUp_Model_1 = Model_1;
-		BackUp_Model_2 = Model_2;
-		BackUp_Model_3 = Model_3;
-		BackUp_Model_4 = Model_4;
-		BackUp_Model_5 = Model_5;
-		BackUp_Model_6 = Model_6;
-		BackUp_Model_7 = Model_7;
-		BackUp_Model_8 = Model_8;
-		BackUp_Model_9 = Model_9;
-		BackUp_Model_10 = Model_10;
-		BackUp_Model_11 = Model_11;
-		BackUp_Model_12 = Model_12;
-		BackUp_Model_13 = Model_13;
-		BackUp_Model_14 = Model_14;
-		BackUp_Model_15 = Model_15;
-		BackUp_Model_16 = Model_16;
-		BackUp_Model_17 = Model_17;
-		BackUp_Model_18 = Model_18;
-		BackUp_Model_19 = Model_19;
-		BackUp_Model_20 = Model_20;
+		BackUp_Model_1 = new GameObject ("BackUp_Model_1");
+		BackUp_Model_2 = new GameObject ("BackUp_Model_2");
+		BackUp_Model_3 = new GameObject ("BackUp_Model_3");
+		BackUp_Model_4 = new GameObject ("BackUp_Model_4");
+		BackUp_Model_5 = new GameObject ("BackUp_Model_5");
+		BackUp_Model_6 = new GameObject ("BackUp_Model_6");
+		BackUp_Model_7 = new GameObject ("BackUp_Model_7");
+		BackUp_Model_8 = new GameObject ("BackUp_Model_8");
+		BackUp_Model_9 = new GameObject ("BackUp_Model_9");
+		BackUp_Model_10 = new GameObject ("BackUp_Model_10");
+		BackUp_Model_11 = new GameObject ("BackUp_Model_11");
+		BackUp_Model_12 = new GameObject ("BackUp_Model_12");
+		BackUp_Model_13 = new GameObject ("BackUp_Model_13");
+		BackUp_Model_14 = new GameObject ("BackUp_Model_14");
+		BackUp_Model_15 = new GameObject ("BackUp_Model_15");
+		BackUp_Model_16 = new GameObject ("BackUp_Model_16");
+		BackUp_Model_17 = new GameObject ("BackUp_Model_17");
+		BackUp_Model_18 = new GameObject ("BackUp_Model_18");
+		BackUp_Model_19 = new GameObject ("BackUp_Model_19");
+		BackUp_Model_20 = new GameObject ("BackUp_Model_20");
 
 		//===============================================
 		BackUp_Model_1.transform.position = Model_1.transform.position;
@@ -296,9 +296,10 @@ public class Command : MonoBehaviour {
 		/// Default_Color
 		/// </summary>
 		Default_Color = cam.backgroundColor;
-		data.color_R_Data = Default_Color.r;
-		data.color_G_Data = Default_Color.g;
-		data.color_B_Data = Default_Color.b;
+		// The saved channels are 0–255 values, as Set_Background_Color stores them.
+		data.color_R_Data = Default_Color.r * 255;
+		data.color_G_Data = Default_Color.g * 255;
+		data.color_B_Data = Default_Color.b * 255;
 		Model_Name = Main_Model.name;
 
 		/// <summary>
@@ -380,6 +381,10 @@ public class Command : MonoBehaviour {
 	public void About ()
 	{
 		try {
+			// Each call makes a new form, so its controls are not added twice and a form closed
+			// with its window's close button can open again.
+			form.Dispose ();
+			form = new System.Windows.Forms.Form ();
 			/// Set about form
 			System.Windows.Forms.Button button1 = new System.Windows.Forms.Button ();
 			button1.Text = "Ok";
@@ -667,7 +672,7 @@ public class Command : MonoBehaviour {
 			light_3D.transform.localScale = Default_Light_scale;			
 			cam.fieldOfView = Default_Camera_Zoom;
 			// After a reset, the shown model is always Model_1.
-			Main_Model = BackUp_Model_1;
+			Main_Model = Model_1;
 			Main_Model.transform.position = BackUp_Model_1.transform.position;
 			Main_Model.transform.localEulerAngles = BackUp_Model_1.transform.localEulerAngles;
 			Main_Model.transform.localScale = BackUp_Model_1.transform.localScale;
@@ -1334,12 +1339,12 @@ public class Command : MonoBehaviour {
 			ofn.flags =
 				0x00080000 | // OFN_EXPLORER
 				0x00000800 | // OFN_PATHMUSTEXIST
-				0x00001000 | // OFN_FILEMUSTEXIST
 				0x00000200 | // OFN_ALLOWMULTISELECT
 			0x00000008;   // OFN_NOCHANGEDIR
-			// The current project path replaces the empty buffer so the dialog opens on the last
-			// file. When File_Address is null after a reset, the field is null.
-			ofn.file = File_Address;
+			// The current project path goes before the empty buffer so the dialog opens on the last
+			// file and still has maxFile characters to write the chosen name into. When File_Address
+			// is null after a reset, only the empty buffer is left.
+			ofn.file = File_Address + ofn.file;
 			if (DllTest.GetSaveFileName (ofn)) {
 				string name = ofn.file;
 				// Any ".3dcover" is removed and then one is appended. For example, "a.3dcover" and
@@ -1443,9 +1448,13 @@ public class Command : MonoBehaviour {
 			                      MessageBoxIcon.Question
 		                      );
 
-		// Yes only saves. The pending new, load or exit is not carried out afterwards.
+		// Yes only saves. The pending new or load is not carried out afterwards, and an exit goes
+		// on only when the project was saved.
 		if (result == DialogResult.Yes) {
 			Save ();
+			if (save_change && voidName == "Exit") {
+				UnityEngine.Application.CancelQuit ();
+			}
 		}
 		if (result == DialogResult.No) {
 			/// <summary>
@@ -1511,8 +1520,11 @@ public class Command : MonoBehaviour {
 		// the scene is touched. Any new type stored in PlayerData has to be accepted by
 		// ProjectTypeBinder first.
 		// The loaded data is kept in the field, so a later save writes its background colour back.
-		data = (PlayerData)bf.Deserialize (file);
-		file.Close ();
+		try {
+			data = (PlayerData)bf.Deserialize (file);
+		} finally {
+			file.Close ();
+		}
 		// isstart stays true while the sliders and toggles are filled from the file. This stops
 		// their change callbacks from writing half-loaded values into the model, light or camera.
 		isstart = true;
@@ -1520,6 +1532,9 @@ public class Command : MonoBehaviour {
 		/// Reset First model
 		/// </summary>
 		Main_Model.SetActive (false);
+		Main_Model.transform.position = backup_posiotion;
+		Main_Model.transform.localEulerAngles = backup_rotate;
+		Main_Model.transform.localScale = backup_scale;
 		// Only the model name is saved, and it is matched against the twenty scene models. If the
 		// name matches none of them, Main_Model stays the previously shown model.
 		Model_Name = data.Model_Data;
@@ -1652,6 +1667,10 @@ public class Command : MonoBehaviour {
 		if (Model_Name == Model_20.name) {
 			Main_Model = Model_20;
 		}
+		// The shown model's own transform is kept, so Set_Model and Reset give it back.
+		backup_posiotion = Main_Model.transform.position;
+		backup_rotate = Main_Model.transform.localEulerAngles;
+		backup_scale = Main_Model.transform.localScale;
 
 		/// <summary>
 		/// Open Model
@@ -1705,6 +1724,18 @@ public class Command : MonoBehaviour {
 		}
 
 		/// <summary>
+		/// Scale model is different
+		/// </summary>
+		// The scale sliders get the loaded scale's range before its value, so the value is not clamped to the
+		// previous model's range.
+		Xscale_Slider.minValue = data.X_Scale_Data / 10;
+		Xscale_Slider.maxValue = data.X_Scale_Data * 10;
+		Yscale_Slider.minValue = data.Y_Scale_Data / 10;
+		Yscale_Slider.maxValue = data.Y_Scale_Data * 10;
+		Zscale_Slider.minValue = data.Z_Scale_Data / 10;
+		Zscale_Slider.maxValue = data.Z_Scale_Data * 10;
+
+		/// <summary>
 		/// Set Settings
 		/// </summary>
 		Xscale_Slider.value = data.X_Scale_Data;
@@ -1751,16 +1782,6 @@ public class Command : MonoBehaviour {
 		Light_Rotate ();
 		SubmitSliderSetting ();
 		Scale_Model ();
-
-		/// <summary>
-		/// Scale model is different
-		/// </summary>
-		Xscale_Slider.minValue = Main_Model.transform.localScale.x / 10;
-		Xscale_Slider.maxValue = Main_Model.transform.localScale.x * 10;
-		Yscale_Slider.minValue = Main_Model.transform.localScale.y / 10;
-		Yscale_Slider.maxValue = Main_Model.transform.localScale.y * 10;
-		Zscale_Slider.minValue = Main_Model.transform.localScale.z / 10;
-		Zscale_Slider.maxValue = Main_Model.transform.localScale.z * 10;
 		save_change = false;
 	}
 

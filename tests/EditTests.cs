@@ -166,5 +166,9 @@ public class EditTests {
 		PlayerLoop.Frame ();
 		Designer.Click (about, "Ok");
 		Assert.False (about.Visible);
+		command.About ();
+		System.Windows.Forms.Application.OpenForms.Cast<Form> ().Last (f => f.Text == "About").Close ();
+		command.About ();
+		Assert.True (System.Windows.Forms.Application.OpenForms.Cast<Form> ().Last (f => f.Text == "About").Visible);
 	}
 }

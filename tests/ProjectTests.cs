@@ -127,6 +127,22 @@ public class ProjectTests {
 	}
 
 	[Fact]
+	public void OpenGivesEachModelItsOwnTransform () {
+		Command command = Edited ();
+		command.Yscale_Slider.value = 12;
+		string path = Designer.TempPath ("scaled.3dcover");
+		Designer.Answer (Designer.File (path));
+		command.Save ();
+		command = Designer.Start ();
+		command.X_Slider.value = 30;
+		command.Load_File_From_Path (path);
+		Assert.Equal (12, command.Model_3.transform.localScale.y);
+		Assert.Equal (0, command.Model_1.transform.localEulerAngles.x);
+		command.Set_Model (command.Model_1);
+		Assert.Equal (new Vector3 (1, 1.3f, 0.2f).ToString (), command.Model_3.transform.localScale.ToString ());
+	}
+
+	[Fact]
 	public void CancelLeavesTheProjectAsItWas () {
 		Command command = Edited ();
 		var asked = Designer.Answer (Designer.Reply (DialogResult.Cancel), Designer.Reply (DialogResult.Cancel));
@@ -161,13 +177,12 @@ public class ProjectTests {
 	[Fact]
 	public void QuitAsksAboutUnsavedChanges () {
 		Command command = Edited ();
-		var asked = Designer.Answer (Designer.Reply (DialogResult.Cancel), Designer.Reply (DialogResult.No));
-		UnityEngine.Application.Quit ();
-		PlayerLoop.Frame ();
-		Assert.True (PlayerLoop.running);
-		UnityEngine.Application.Quit ();
-		PlayerLoop.Frame ();
-		Assert.False (PlayerLoop.running);
-		Assert.Equal (new[] { Prompt, Prompt }, asked);
+		var asked = Designer.Answer (Designer.Reply (DialogResult.Cancel), Designer.Reply (DialogResult.Yes), Designer.Reply (DialogResult.Cancel), Designer.Reply (DialogResult.No));
+		foreach (bool running in new[] { true, true, false }) {
+			UnityEngine.Application.Quit ();
+			PlayerLoop.Frame ();
+			Assert.Equal (running, PlayerLoop.running);
+		}
+		Assert.Equal (new[] { Prompt, Prompt, "Save Project", Prompt }, asked);
 	}
 }
