@@ -11,6 +11,8 @@ public class TextureScaler {
 		Texture2D result = new Texture2D(width, height, TextureFormat.ARGB32, true);
 		result.Resize(width, height);
 		result.ReadPixels(texR, 0, 0, true);
+		Object.Destroy(RenderTexture.active);
+		RenderTexture.active = null;
 		return result;
 	}
  
@@ -22,6 +24,8 @@ public class TextureScaler {
 		// Update new texture
 		tex.Resize(width,height);
 		tex.ReadPixels(texR, 0, 0, true);
+		Object.Destroy(RenderTexture.active);
+		RenderTexture.active = null;
 		tex.Apply(true);
 	}
  

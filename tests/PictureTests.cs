@@ -79,6 +79,7 @@ public class PictureTests {
 
 		Texture2D scaled = TextureScaler.scaled (source, 4, 6);
 		TextureScaler.scale (source, 6, 4);
+		Assert.Null (RenderTexture.active);
 		foreach (Texture2D texture in new[] { scaled, source }) {
 			Bitmap picture = Picture (texture.EncodeToPNG ());
 			int w = picture.Width, h = picture.Height;
