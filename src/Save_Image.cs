@@ -52,8 +52,8 @@ public class Save_Image : MonoBehaviour {
 	ofn.initialDir = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments); 
 	
     ofn.title = "Save Project";
-    ofn.flags = 0x00080000 | 0x00001000 | 0x00000800 | 0x00000200 | 0x00000008;
-		ofn.file = filename;
+    ofn.flags = 0x00080000 | 0x00000800 | 0x00000200 | 0x00000008;
+		ofn.file = filename + ofn.file;
 	if(DllTest.GetSaveFileName(ofn))
 	{
 		Memory_Clean.minimizeMemory();	
