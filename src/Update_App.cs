@@ -14,7 +14,7 @@ public class Update_App : MonoBehaviour {
 					
 					
 	private string update_Check_url = "http://www.updates.example/up/update.txt";
-	private string download_link = "http://www.updates.example/dl/setup.exe";
+	private string download_link = "https://www.updates.example/dl/setup.exe";
 						
 						
  IEnumerator Start () {
@@ -25,6 +25,7 @@ public class Update_App : MonoBehaviour {
 	 WWW www = new WWW (update_Check_url);
 	 yield return www;
 	 string txt = www.text;
+	 www.Dispose();
 	
 	try {
 					Get_New_AppVersion = int.Parse(txt);
@@ -33,6 +34,10 @@ public class Update_App : MonoBehaviour {
 						catch(Exception ex)
 						{
 						print(ex);
+						if (ask == true){
+							ask = false;
+	MessageBox.Show("The update check failed. Please try again later."  ,"New Version" ,MessageBoxButtons.OK,MessageBoxIcon.Error);
+							}
 						}
 	
 	

@@ -3,7 +3,7 @@ using System.Net;
 
 namespace UnityEngine
 {
-	public sealed class WWW
+	public sealed class WWW : System.IDisposable
 	{
 		public readonly string text = string.Empty;
 
@@ -13,6 +13,13 @@ namespace UnityEngine
 				text = new WebClient().DownloadString(url);
 			} catch (WebException) {
 			}
+		}
+
+		/// <summary>
+		/// The request is done when the constructor returns, so nothing is left to free.
+		/// </summary>
+		public void Dispose()
+		{
 		}
 	}
 }
