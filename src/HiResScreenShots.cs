@@ -24,6 +24,7 @@ public class HiResScreenShots : MonoBehaviour {
 
 		byte[] bytes = filename.EndsWith(".jpg") ? screenShot.EncodeToJPG() : screenShot.EncodeToPNG();
 		File.WriteAllBytes(filename, bytes);
+		Destroy(screenShot);
 		Save_Image.waitMsg = false;
 	}
 }

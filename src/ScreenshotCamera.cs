@@ -26,5 +26,6 @@ public class ScreenshotCamera : MonoBehaviour
 		cam.targetTexture = null;
 		RenderTexture.active = null;
 		Destroy(rt);
+		Destroy(screenShot);
 	}
 }

@@ -49,7 +49,7 @@ public class Tab : MonoBehaviour {
 		
 			} 
 			
-		void FixedUpdate() {
+		void Update() {
 		
 			    if (Input.GetKey(KeyCode.LeftControl)|| Input.GetKey(KeyCode.RightControl))  
 					{
