@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 to 11: template, model, light, camera, background and About.
+/// Template, model, light, camera, background and About.
 /// </summary>
 public class EditTests {
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 13, 23 and 24: the text, projection and 2D vector helpers.
+/// The text, projection and 2D vector helpers.
 /// </summary>
 public class HelperTests {
 

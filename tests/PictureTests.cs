@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 14, 15 and 25: export image, screenshot, texture scaling.
+/// Export image, screenshot, texture scaling.
 /// </summary>
 public class PictureTests {
 

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 2 to 5: new, save, open and the exit prompt.
+/// New, save, open and the exit prompt.
 /// </summary>
 public class ProjectTests {
 

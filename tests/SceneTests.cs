@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 16 to 22: tabs, watermark and licence, update check, wizard window, cursor, orbit, reflection probe.
+/// Tabs, watermark and licence, update check, wizard window, cursor, orbit, reflection probe.
 /// </summary>
 public class SceneTests {
 

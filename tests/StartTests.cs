@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 and 12: start-up, a project named on the command line, and panels.
+/// Start-up, a project named on the command line, and panels.
 /// </summary>
 public class StartTests {
 
