@@ -311,16 +311,15 @@ public class Command : MonoBehaviour {
 
 		// Everything after this token in the joined command-line arguments is taken as the project
 		// path to open.
-		string[] ss = new string[]{"Deisgner.exe"};
+		string[] separator = new string[]{"Deisgner.exe"};
 		String[] strTempArray = System.Environment.GetCommandLineArgs ();
 		foreach (string cmd in strTempArray) {
 			// cmdInfo is static and only grows. Once it contains ".3dcover", every later argument
 			// makes the load run again.
-			cmdInfo += cmd.ToString ();
+			cmdInfo += cmd;
 			cmdInfo = cmdInfo.Trim();
 			if (cmdInfo.Contains (".3dcover")) {
-				string a = cmdInfo;
-				File_Address = a.Split (ss, StringSplitOptions.None)[1];
+				File_Address = cmdInfo.Split (separator, StringSplitOptions.None)[1];
 				Load_File_From_Path (File_Address);
 			}
 		}
