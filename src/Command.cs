@@ -397,43 +397,43 @@ public class Command : MonoBehaviour {
 			form.Controls.Add (button1);
 
 			//=================================================
-			System.Windows.Forms.Label button2 = new System.Windows.Forms.Label ();
-			button2.Text = "Programming by: Sam Porter" + "\n" + "\n" + "September , 2016";
-			button2.Left = 20;
-			button2.Top = 20;
-			button2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			button2.Name = "lbl1";
-			button2.Size = new System.Drawing.Size (360, 50);
-			button2.TabIndex = 1;
-			form.Controls.Add (button2);
+			System.Windows.Forms.Label label = new System.Windows.Forms.Label ();
+			label.Text = "Programming by: Sam Porter" + "\n" + "\n" + "September , 2016";
+			label.Left = 20;
+			label.Top = 20;
+			label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			label.Name = "lbl1";
+			label.Size = new System.Drawing.Size (360, 50);
+			label.TabIndex = 1;
+			form.Controls.Add (label);
 
 			//=================================================
-			System.Windows.Forms.LinkLabel button3 = new System.Windows.Forms.LinkLabel ();
-			button3.Text = "www.makersite.example";
-			button3.LinkArea = new System.Windows.Forms.LinkArea (0, 22);
-			button3.Links.Add (24, 9, "http://www.makersite.example");
-			button3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler (link_LinkClicked);
-			button3.Left = 20;
-			button3.Top = 100;
-			button3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			button3.Name = "link";
-			button3.Size = new System.Drawing.Size (360, 20);
-			button3.TabIndex = 1;
-			form.Controls.Add (button3);
+			System.Windows.Forms.LinkLabel link = new System.Windows.Forms.LinkLabel ();
+			link.Text = "www.makersite.example";
+			link.LinkArea = new System.Windows.Forms.LinkArea (0, 22);
+			link.Links.Add (24, 9, "http://www.makersite.example");
+			link.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler (link_LinkClicked);
+			link.Left = 20;
+			link.Top = 100;
+			link.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			link.Name = "link";
+			link.Size = new System.Drawing.Size (360, 20);
+			link.TabIndex = 1;
+			form.Controls.Add (link);
 
 			//=================================================
-			System.Windows.Forms.LinkLabel button4 = new System.Windows.Forms.LinkLabel ();
-			button4.Text = "support@makersite.example";
-			button4.LinkArea = new System.Windows.Forms.LinkArea (0, 22);
-			button4.Links.Add (24, 9, "mailto:support@makersite.example");
-			button4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler (email_LinkClicked);
-			button4.Left = 20;
-			button4.Top = 80;
-			button4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			button4.Name = "email";
-			button4.Size = new System.Drawing.Size (360, 20);
-			button4.TabIndex = 1;
-			form.Controls.Add (button4);
+			System.Windows.Forms.LinkLabel email = new System.Windows.Forms.LinkLabel ();
+			email.Text = "support@makersite.example";
+			email.LinkArea = new System.Windows.Forms.LinkArea (0, 22);
+			email.Links.Add (24, 9, "mailto:support@makersite.example");
+			email.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler (email_LinkClicked);
+			email.Left = 20;
+			email.Top = 80;
+			email.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			email.Name = "email";
+			email.Size = new System.Drawing.Size (360, 20);
+			email.TabIndex = 1;
+			form.Controls.Add (email);
 
 			//==============================================================
 			form.AutoScaleDimensions = new System.Drawing.SizeF (6F, 13F);
